@@ -79,7 +79,7 @@ namespace UnityEngine {
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
         public void SendMessage(string methodName) {
-            foreach (var component in components.ToArray())
+            foreach (var component in components)
                 Send(component, methodName);
         }
 
