@@ -1,5 +1,4 @@
-// The start: plays the engine's part (makes the objects, adds the scripts, fills their fields, sends
-// their messages, raises the level load's and the gameplay's events) and prints what each screen shows.
+// The start: plays the engine's part and prints what each screen shows.
 using System;
 using System.Threading;
 using UnityEngine;
@@ -54,6 +53,7 @@ static class Program {
         GameEvents.OnLostLife();
         Console.WriteLine($"Lives: one lost, {lives.transform.childCount} icons");
 
+        Application.isMobilePlatform = true;
         var hud = new GameObject("Hud");
         foreach (var alsoDestroy in new[] { false, true }) {
             var hint = new GameObject("KeyboardHint");

@@ -47,6 +47,10 @@ public class EnergyBarController : MonoBehaviour {
         GameEvents.OnEnergyChanged -= EnergyChange;
     }
 
+    void OnDestroy() {
+        GameEvents.OnGameStart -= GameStart;
+    }
+
     void EnergyChange(int points)
     {
         // One point is one percent of the bar: 5 points add 0.05.

@@ -1,5 +1,2 @@
-/// <summary>
-/// The base of the game's input interfaces.
-/// </summary>
 public interface InputInterface {
 }

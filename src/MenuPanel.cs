@@ -2,17 +2,19 @@ using UnityEngine;
 
 public class MenuPanel : MonoBehaviour {
     void Awake () {
-        
+        GameEvents.OnGameOver += ShowMenu;
     }
     
     void OnEnable() {
         GameEvents.OnGameStart += GameStarted;
-        GameEvents.OnGameOver += ShowMenu;
     }
     
     void OnDisable() {
         GameEvents.OnGameStart -= GameStarted;
-        GameEvents.OnGameOver += ShowMenu;
+    }
+    
+    void OnDestroy() {
+        GameEvents.OnGameOver -= ShowMenu;
     }
     
     /// <summary>

@@ -50,6 +50,11 @@ public class SplashScreen : MonoBehaviour {
         _levelLoaded = true;
     }
 
+    void OnDestroy() {
+        GeneralEventSystem.OnLevelFinishedLoadingEvent -= LevelIsReady;
+        GeneralEventSystem.OnLevelLoadingEvent -= LevelIsLoading;
+    }
+
 	void Update () {
 	
 	}

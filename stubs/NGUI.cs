@@ -11,7 +11,6 @@ public class UIProgressBar : MonoBehaviour {
 }
 
 public class UIGrid : MonoBehaviour {
-    // Laying out is drawing: nothing to do here.
     public void Reposition() { }
 }
 

@@ -1,5 +1,5 @@
 // A plain stand-in for the Unity engine, which can't be had here: only the members that the
-// scripts and the start call, enough for the scripts to run outside the engine. Nothing is drawn.
+// scripts and the start call. Nothing is drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,6 +12,7 @@ namespace UnityEngine {
         public static void Destroy(Object obj) {
             var gameObject = (GameObject)obj;
             gameObject.SetActive(false);
+            gameObject.SendMessage("OnDestroy");
             gameObject.transform.parent = null;
         }
     }
@@ -91,6 +92,10 @@ namespace UnityEngine {
 
     public class WaitForSeconds(float seconds) {
         public readonly float seconds = seconds;
+    }
+
+    public static class Application {
+        public static bool isMobilePlatform;
     }
 
     public static class Random {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The events are static, so the tests stay in one class, which xunit runs one test at a time.
+// The events are static: in one class, xunit runs the tests one at a time.
 public class ScriptTests {
     public ScriptTests() {
         GameEvents.OnGameStart = null;
@@ -45,6 +45,8 @@ public class ScriptTests {
         GeneralEventSystem.OnLevelFinishedLoadingEvent();
         Assert.True(splash.ContinueButton.activeSelf);
         Assert.Equal("", splash.StatusText + splash.PercentageCompleted);
+        Object.Destroy(splash.gameObject);
+        Assert.Null(GeneralEventSystem.OnLevelLoadingEvent);
     }
 
     [Fact]
@@ -70,6 +72,9 @@ public class ScriptTests {
         new GameObject("StartButton").AddComponent<StartGameButton>().gameObject.SendMessage("OnClick");
         Assert.False(menu.activeSelf);
         Assert.Equal("5", energy.Score);
+        Object.Destroy(menu);
+        Object.Destroy(energy.gameObject);
+        Assert.Null(GameEvents.OnGameStart ?? GameEvents.OnGameOver);
     }
 
     [Fact]
@@ -113,13 +118,14 @@ public class ScriptTests {
     [Fact]
     public void HideInMobileHidesItsObjectOrDestroysIt() {
         var hud = new GameObject("Hud");
-        foreach (var alsoDestroy in new[] { false, true }) {
+        foreach (var (mobile, alsoDestroy) in new[] { (false, true), (true, false), (true, true) }) {
+            Application.isMobilePlatform = mobile;
             var hint = new GameObject("KeyboardHint");
             hint.transform.parent = hud.transform;
             hint.AddComponent<HideInMobile>().AlsoDestroy = alsoDestroy;
             hint.SendMessage("Start");
-            Assert.False(hint.activeSelf);
-            Assert.Equal(!alsoDestroy, hint.transform.parent != null);
+            Assert.Equal(!mobile, hint.activeSelf);
+            Assert.Equal(!mobile || !alsoDestroy, hint.transform.parent != null);
         }
     }
 }

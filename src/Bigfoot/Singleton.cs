@@ -1,9 +1,6 @@
 using UnityEngine;
 
 namespace Bigfoot {
-    /// <summary>
-    /// The first call to Instance makes the one T, on a new GameObject; later calls return it.
-    /// </summary>
     public class Singleton<T> : MonoBehaviour where T : MonoBehaviour, new() {
         static T instance;
 
