@@ -36,10 +36,10 @@ public class SplashScreen : MonoBehaviour {
         StatusText = string.Empty;
     }
 
-    private void LevelIsLoading(float obj)
+    private void LevelIsLoading(float percentage)
     {
         // The cast truncates, so 99.7 shows as "99%".
-        PercentageCompleted = string.Format("{0}%", (int)obj);
+        PercentageCompleted = string.Format("{0}%", (int)percentage);
     }
 
     void LevelIsReady()
