@@ -54,8 +54,7 @@ public class EnergyBarController : MonoBehaviour {
     void EnergyChange(int points)
     {
         // One point is one percent of the bar: 5 points add 0.05.
-        float amount = points * 0.01f;
-        progressBar.value += amount;
+        progressBar.value += points * 0.01f;
         // Shows the value as a percentage to one decimal, e.g. 0.053 gives "5.3".
         Score = Math.Round(progressBar.value * 100f, 1).ToString();
         if (progressBar.value <= 0)
